@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class LevelInstHelicopterLevel : MonoBehaviour {
+
+	public GameObject[] Levels;
+	void Start () {
+		for(int i=0; i< Levels.Length; i++)
+		{
+			Levels[i].gameObject.SetActive(false);
+		}
+			Levels[PlayerPrefs.GetInt ("SelectedLevelNo")].gameObject.SetActive(true);
+	}
+	
+	void Update () {
+	
+	}
+}
