@@ -120,7 +120,7 @@ public class TouchController : MonoBehaviour {
 		}
 		TempPos=mainAim.transform.position;
 		
-		vSliderRam slider=GameObject.Find("SliderObj").GetComponent<vSliderRam>() ;
+		ColorScript slider=GameObject.Find("SliderObj").GetComponent<ColorScript>() ;
 		if (Gun.TempboolMove == true) {
             SmoothValToMov = 0.01f;
 			TouchSensitivityY=0.2f;

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GameManagerMode1 : MonoBehaviour {
+
+	public int NoOFAnimalsDead;
+}

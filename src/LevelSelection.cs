@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class LevelSelection : MonoBehaviour {
+
+	public static int CurrentCount;
+	public static string ToWhichStatePlayerMovedFromLevelSel;
+}

@@ -1,0 +1,35 @@
+// Plain stand-in for Google Play Games (Prime31.PlayGameServices): sign-in always succeeds here and
+// raises the sign-in event; achievements and leaderboards shown are recorded.
+using System;
+using System.Collections.Generic;
+
+namespace Prime31
+{
+	public class PlayGameServices
+	{
+		public static event Action<string> authenticationSucceededEvent;
+		public static event Action<string> authenticationFailedEvent;
+		static bool signedIn;
+		/// <summary>What was asked for: the achievements unlocked, the screens and leaderboards shown.</summary>
+		public static readonly List<string> Asked = new List<string>();
+
+		public static void authenticate()
+		{
+			signedIn = true;
+			if (authenticationSucceededEvent != null) authenticationSucceededEvent("signed in");
+		}
+
+		public static bool isSignedIn() { return signedIn; }
+
+		public static void unlockAchievement(string achievementId, bool showsCompletionNotification) { Asked.Add("achievement " + achievementId); }
+
+		public static void showAchievements() { Asked.Add("achievements"); }
+
+		public static void showLeaderboard(string leaderboardId) { Asked.Add("leaderboard " + leaderboardId); }
+	}
+}
+
+// Named only in a using; a namespace needs a type to exist.
+namespace GooglePlayGames { static class Placeholder { } }
+
+namespace HProgressBarN { static class Placeholder { } }

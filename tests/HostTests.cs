@@ -1,0 +1,28 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class HostTests
+{
+	[Fact]
+	public void LevelSetUpLeavesOnlyTheSelectedLevelActive()
+	{
+		var host = new Host();
+		PlayerPrefs.SetInt("SelectedLevelNo", 1);
+		host.Load("LevelInstSafariMode");
+		host.Wait(0.1f);
+		var levels = host.Script<LevelInstSafariMode>().Levels;
+		Assert.Equal(new[] { false, true, false }, new[] { levels[0].activeSelf, levels[1].activeSelf, levels[2].activeSelf });
+	}
+
+	[Fact]
+	public void ReadmeSessionBuysTheSecondGun()
+	{
+		var output = new StringWriter();
+		Program.Run(new StringReader("pref TotalScore 5000\npref Gun1Buyed 1\npref NoOfTimesGun1Upgrades 2\nload GunChange\nclick PurchaseBtn\nwait 1\npref TotalScore\n"), output);
+		Assert.Contains("pref Gun2Buyed = 1", output.ToString());
+		Assert.Contains("TotalScore = 500\n", output.ToString());
+	}
+}
