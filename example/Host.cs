@@ -25,6 +25,7 @@ public class Host
 		GoogleIAB.Requested.Clear();
 		Advertisement.Shown.Clear();
 		Prime31.PlayGameServices.Asked.Clear();
+		Prime31.PlayGameServices.SignedIn = false;
 		gameConfigs.PagesRun.Clear();
 		GoogleMobileAdsDemoScript.InterstitialsAsked = 0;
 		FBMainMenu.SharesAsked = 0;

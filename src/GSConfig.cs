@@ -45,6 +45,12 @@ public class GSConfig : MonoBehaviour {
 		
 	}
 	
+	void OnEnable()
+	{
+		Prime31.PlayGameServices.authenticationSucceededEvent += authenticationSucceededEvent;
+		Prime31.PlayGameServices.authenticationFailedEvent += HandleAuthenticationFailedEvent;
+	}
+	
 	void OnDisable()
 	{
 	}

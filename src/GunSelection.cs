@@ -298,7 +298,7 @@ public class GunSelection : MonoBehaviour {
 				
 			}
 			
-			if(PlayerPrefs.GetInt("NoOfLevelsFinishedInJeepMode") == 8 && PlayerPrefs.GetInt("NoOfTimesGun3Upgrades") == 2 && PlayerPrefs.GetInt("SelectedGunNumeberIs") == 3 && PlayerPrefs.GetInt("SelectedLevelNo") == 8 && PlayerPrefs.GetInt("CurrentlyPlayingWaterZone") == 1)
+			if(PlayerPrefs.GetInt("NoOfLevelsFinishedInWaterZone") == 8 && PlayerPrefs.GetInt("NoOfTimesGun3Upgrades") == 2 && PlayerPrefs.GetInt("SelectedGunNumeberIs") == 3 && PlayerPrefs.GetInt("SelectedLevelNo") == 8 && PlayerPrefs.GetInt("CurrentlyPlayingWaterZone") == 1)
 			{
 				
 				CallTheGunUpg();

@@ -83,9 +83,9 @@ public class LevelFail : MonoBehaviour {
 	}
 	if(PlayerPrefs.GetInt ("NoOfLevelsFinishedInFrozenMode2") == 10)
 	{
-		PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled",2);
-		PlayerPrefs.SetInt("NoOfLevelsFinishedInFrozenMode2",2);
-		PlayerPrefs.SetInt("CurrentlyPlayingKillorGetKilled",3);
+		PlayerPrefs.SetInt("CurrentlyPlayingTigerZone",1);
+		PlayerPrefs.SetInt("CurrentlyPlayingFrozenMode2",2);
+		PlayerPrefs.SetInt("CurrentlyPlayingAngryWolfs",3);
 	}
 		RandomNumberForText = Random.Range (0,2);
 		GuiTextureSizer (TotalCashTex, 143f, 144f);

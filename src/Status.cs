@@ -194,7 +194,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingWaterZone") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3) {
 
 					} else {
 						if (TempBool) {
@@ -208,7 +208,7 @@ public class Status : MonoBehaviour
 
 					if (PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 1) {
 
-						if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6) {
+						if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6) {
 
 						} else {
 							if (TempBool) {
@@ -224,7 +224,7 @@ public class Status : MonoBehaviour
 					}
 					if (PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 2) {
 
-						if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 8 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 8) {
+						if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 8 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 8) {
 
 						} else {
 							if (TempBool) {

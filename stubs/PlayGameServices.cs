@@ -9,17 +9,18 @@ namespace Prime31
 	{
 		public static event Action<string> authenticationSucceededEvent;
 		public static event Action<string> authenticationFailedEvent;
-		static bool signedIn;
+		/// <summary>Whether the player is signed in; authenticate signs in.</summary>
+		public static bool SignedIn;
 		/// <summary>What was asked for: the achievements unlocked, the screens and leaderboards shown.</summary>
 		public static readonly List<string> Asked = new List<string>();
 
 		public static void authenticate()
 		{
-			signedIn = true;
+			SignedIn = true;
 			if (authenticationSucceededEvent != null) authenticationSucceededEvent("signed in");
 		}
 
-		public static bool isSignedIn() { return signedIn; }
+		public static bool isSignedIn() { return SignedIn; }
 
 		public static void unlockAchievement(string achievementId, bool showsCompletionNotification) { Asked.Add("achievement " + achievementId); }
 
