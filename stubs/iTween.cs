@@ -2,6 +2,7 @@
 // once (there is no animation to watch here).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 
 public class iTween
@@ -31,8 +32,11 @@ public class iTween
 
 	public static void ScaleTo(GameObject target, Hashtable args) { target.transform.localScale = With(target.transform.localScale, args, 1); }
 
+	/// <summary>The objects punched, in order.</summary>
+	public static readonly List<GameObject> Punched = new List<GameObject>();
+
 	// A punch returns to the scale it started from.
-	public static void PunchScale(GameObject target, Hashtable args) { }
+	public static void PunchScale(GameObject target, Hashtable args) { Punched.Add(target); }
 
 	public static void RotateBy(GameObject target, Hashtable args)
 	{

@@ -38,7 +38,7 @@ public class SlipTests
 		PlayerPrefs.SetInt("CurrentlyPlayingWaterZone", 1);
 		PlayerPrefs.SetInt("NoOfLevelsFinishedInWaterZone", 3);
 		PlayerPrefs.SetInt("SelectedLevelNo", 3);
-		var status = Hunt.Animal(host);
+		var status = Scene.Animal(host);
 		status.ApplyDamage(100, Vector3.zero, 0);
 		Assert.Equal(0, host.Script<GameManagerMode1>().NoOFAnimalsDead);
 		Assert.False(status.AnimalisDead);
