@@ -29,6 +29,7 @@ public class Host
 		gameConfigs.PagesRun.Clear();
 		GoogleMobileAdsDemoScript.InterstitialsAsked = 0;
 		FBMainMenu.SharesAsked = 0;
+		iTween.Punched.Clear();
 		Engine.LevelLoaded = OnLevelLoaded;
 		Keep(new GameObject("EnergyCalculator").AddComponent<EnergyCalculator>());
 		Keep(new GameObject("FreeGift").AddComponent<FreeGiftScript>());
