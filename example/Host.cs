@@ -31,8 +31,8 @@ public class Host
 		FBMainMenu.SharesAsked = 0;
 		iTween.Punched.Clear();
 		Engine.LevelLoaded = OnLevelLoaded;
-		Keep(new GameObject("EnergyCalculator").AddComponent<EnergyCalculator>());
-		Keep(new GameObject("FreeGift").AddComponent<FreeGiftScript>());
+		new GameObject("EnergyCalculator").AddComponent<EnergyCalculator>();
+		new GameObject("FreeGift").AddComponent<FreeGiftScript>();
 		Keep(new GameObject("gameConfigs").AddComponent<gameConfigs>());
 		Keep(new GameObject("GoogleMobileAdsDemoScript").AddComponent<GoogleMobileAdsDemoScript>());
 		Keep(new GameObject("FBMainMenu").AddComponent<FBMainMenu>());
@@ -45,8 +45,9 @@ public class Host
 	{
 		loaded = level;
 		var type = Game.GetType(level);
-		if (pending != null || type != null && typeof(MonoBehaviour).IsAssignableFrom(type)) Build(pending ?? new[] { level });
+		var scripts = pending ?? (type != null && typeof(MonoBehaviour).IsAssignableFrom(type) ? new[] { level } : null);
 		pending = null;
+		if (scripts != null) Build(scripts);
 	}
 
 	/// <summary>A new scene holding one object for each script named, the old one unloaded as LoadLevel does.</summary>
