@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -14,7 +15,7 @@ public class HostTests
 		host.Load("LevelInstSafariMode");
 		host.Wait(0.1f);
 		var levels = host.Script<LevelInstSafariMode>().Levels;
-		Assert.Equal(new[] { false, true, false }, new[] { levels[0].activeSelf, levels[1].activeSelf, levels[2].activeSelf });
+		Assert.Equal(new[] { 1 }, Enumerable.Range(0, levels.Length).Where(i => levels[i].activeSelf));
 	}
 
 	[Fact]
