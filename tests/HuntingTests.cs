@@ -68,14 +68,11 @@ public class HuntingTests
 		Assert.Equal(1, Kills("SelectedFreeMode", 1, "CurrentlyPlayingMode1", 1, "NoOfLevelsFinishedInMode1", 4, "SelectedLevelNo", 4));
 
 		var host = new Host();
-		host.Load("Status", "GameManagerMode1");
-		host.Find("GameManagerMode1").tag = "Player";
-		var status = host.Script<Status>();
+		var status = Scene.Animal(host);
 		status.IsBonusLevel = true;
 		var agent = status.gameObject.AddComponent<NavMeshAgent>();
 		var animator = status.gameObject.AddComponent<Animator>();
 		Scene.Prefs("CurrentlyPlayingMode1", 1, "NoOfAnimalsKilledInBonusLevel", 2);
-		host.Wait(0.1f);
 		status.ApplyDamage(100, Vector3.zero, 0);
 		Assert.Equal(3, PlayerPrefs.GetInt("NoOfAnimalsKilledInBonusLevel"));
 		Assert.Equal(1, Status.NoanimalsinBonus);
