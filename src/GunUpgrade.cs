@@ -1617,7 +1617,7 @@ public class GunUpgrade : MonoBehaviour
 			}
 			
 			
-			if(PlayerPrefs.GetInt("NoOfTimesGun5Upgrades")==2 && TempBool==true && PlayerPrefs.GetInt("TotalScore")>=7000) //Gun5 UpgradeNumber3
+			if(PlayerPrefs.GetInt("NoOfTimesGun5Upgrades")==2 && TempBool==true && PlayerPrefs.GetInt("TotalScore")>=11400) //Gun5 UpgradeNumber3
 			{	
 				PlayerPrefs.SetInt("TotalScore",PlayerPrefs.GetInt("TotalScore")-11400);
 				Instantiate(Resources.Load("CFX4 Firework B (Orange)"), InstPos1.transform.position,InstPos1.transform.rotation);
@@ -1627,7 +1627,7 @@ public class GunUpgrade : MonoBehaviour
 				Invoke("MakeTheTempBoolTrue",1f);
 			}
 			
-			else if(PlayerPrefs.GetInt("NoOfTimesGun5Upgrades")==2 && TempBool==true && PlayerPrefs.GetInt("TotalScore")<7000 )
+			else if(PlayerPrefs.GetInt("NoOfTimesGun5Upgrades")==2 && TempBool==true && PlayerPrefs.GetInt("TotalScore")<11400 )
 			{
 				
 				Debug.Log("NotHaveCash");

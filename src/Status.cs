@@ -113,7 +113,7 @@ public class Status : MonoBehaviour
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingMode2") == 1) {
 
 
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInMode2") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun1Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInMode2") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun1Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInMode2") == 5 && PlayerPrefs.GetInt ("NoOfTimesGun1Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 5) {
 						Debug.Log ("Level Will Not Complete");
 					} else {
 						if (TempBool) {
@@ -149,7 +149,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingJeepMode") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun2Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun2Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun2Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInJeepMode") == 8 && PlayerPrefs.GetInt ("NoOfTimesGun2Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 8) {
 
 					} else {
 						if (TempBool) {
@@ -194,7 +194,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingWaterZone") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInWaterZone") == 8 && PlayerPrefs.GetInt ("NoOfTimesGun3Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 8) {
 
 					} else {
 						if (TempBool) {
@@ -241,7 +241,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingFrozenZone") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInFrozenZone") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun4Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInFrozenZone") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun4Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInFrozenZone") == 4 && PlayerPrefs.GetInt ("NoOfTimesGun4Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 4 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInFrozenZone") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun4Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6) {
 
 					} else {
 						if (TempBool) {
@@ -286,7 +286,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingHelicopterMode") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInHelicopterMode") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun5Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInHelicopterMode") == 3 && PlayerPrefs.GetInt ("NoOfTimesGun5Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 3 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInHelicopterMode") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun5Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInHelicopterMode") == 8 && PlayerPrefs.GetInt ("NoOfTimesGun5Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 8) {
 
 					} else {
 						if (TempBool) {
@@ -334,7 +334,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingKillorGetKilled") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInKillorGetKilled") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun6Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInKillorGetKilled") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun6Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInKillorGetKilled") == 4 && PlayerPrefs.GetInt ("NoOfTimesGun6Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 4 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInKillorGetKilled") == 8 && PlayerPrefs.GetInt ("NoOfTimesGun6Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 8) {
 
 					} else {
 						if (TempBool) {
@@ -382,7 +382,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingLifeSaver") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInLifeSaver") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun7Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInLifeSaver") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun7Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInLifeSaver") == 4 && PlayerPrefs.GetInt ("NoOfTimesGun7Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 4 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInLifeSaver") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun7Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6) {
 
 					} else {
 						if (TempBool) {
@@ -430,7 +430,7 @@ public class Status : MonoBehaviour
 
 
 				if (PlayerPrefs.GetInt ("CurrentlyPlayingAngryWolfs") == 1) {
-					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInAngryWolfs") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun8Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2) {
+					if (PlayerPrefs.GetInt ("NoOfLevelsFinishedInAngryWolfs") == 2 && PlayerPrefs.GetInt ("NoOfTimesGun8Upgrades") == 0 && PlayerPrefs.GetInt ("SelectedLevelNo") == 2 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInAngryWolfs") == 4 && PlayerPrefs.GetInt ("NoOfTimesGun8Upgrades") == 1 && PlayerPrefs.GetInt ("SelectedLevelNo") == 4 || PlayerPrefs.GetInt ("NoOfLevelsFinishedInAngryWolfs") == 6 && PlayerPrefs.GetInt ("NoOfTimesGun8Upgrades") == 2 && PlayerPrefs.GetInt ("SelectedLevelNo") == 6) {
 
 					} else {
 						if (TempBool) {

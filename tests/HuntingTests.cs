@@ -57,6 +57,8 @@ public class HuntingTests
 		Assert.Equal(0, Kills("CurrentlyPlayingMode2", 1, "NoOfLevelsFinishedInMode2", 2, "SelectedLevelNo", 2, "NoOfTimesGun1Upgrades", 1));
 		Assert.Equal(1, Kills("CurrentlyPlayingMode2", 1, "NoOfLevelsFinishedInMode2", 2, "SelectedLevelNo", 2, "NoOfTimesGun1Upgrades", 2));
 		Assert.Equal(0, Kills("CurrentlyPlayingJeepMode", 1, "NoOfLevelsFinishedInJeepMode", 3, "SelectedLevelNo", 3));
+		Assert.Equal(0, Kills("CurrentlyPlayingJeepMode", 1, "NoOfLevelsFinishedInJeepMode", 6, "SelectedLevelNo", 6, "NoOfTimesGun2Upgrades", 1));
+		Assert.Equal(1, Kills("CurrentlyPlayingJeepMode", 1, "NoOfLevelsFinishedInJeepMode", 6, "SelectedLevelNo", 6, "NoOfTimesGun2Upgrades", 2));
 		Assert.Equal(1, Kills("CurrentlyPlayingAngryWolfs", 1, "NoOfLevelsFinishedInAngryWolfs", 4, "SelectedLevelNo", 3, "NoOfTimesGun8Upgrades", 1));
 		Assert.Equal(1, Kills("CurrentlyPlayingTigerZone", 1));
 		Assert.Equal(0, Kills());

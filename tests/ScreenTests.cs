@@ -287,6 +287,13 @@ public class ScreenTests
 		Assert.Equal(3, PlayerPrefs.GetInt("NoOfTimesGun1Upgrades"));
 		Assert.Equal(0, PlayerPrefs.GetInt("TotalScore"));
 
+		Scene.Prefs("TotalScore", 8000, "SelectedGunNumeberIs", 5, "Gun5Buyed", 1, "NoOfTimesGun5Upgrades", 2);
+		host.Load("GunUpgrade");
+		host.Click("PurchaseBtnUpg");
+		host.Wait(0.5f);
+		Assert.Equal(8000, PlayerPrefs.GetInt("TotalScore"));
+		Assert.True(host.Script<GunUpgrade>().NoMoneyObj.activeSelf);
+
 		host.Load("GunUpgrade");
 		host.Click("BackBtn");
 		Assert.Equal("GunSelection", Application.loadedLevelName);
