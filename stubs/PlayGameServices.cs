@@ -11,11 +11,12 @@ namespace Prime31
 		public static event Action<string> authenticationFailedEvent;
 		/// <summary>Whether the player is signed in; authenticate signs in.</summary>
 		public static bool SignedIn;
-		/// <summary>What was asked for: the achievements unlocked, the screens and leaderboards shown.</summary>
+		/// <summary>What was asked for: the sign-ins, the achievements unlocked, the screens and leaderboards shown.</summary>
 		public static readonly List<string> Asked = new List<string>();
 
 		public static void authenticate()
 		{
+			Asked.Add("sign-in");
 			SignedIn = true;
 			if (authenticationSucceededEvent != null) authenticationSucceededEvent("signed in");
 		}

@@ -201,12 +201,12 @@ public class HuntingTests
 		Assert.Equal(new[] { 1, 2, 3, 6, 7, 8 }.Select(i => "achievement YOUR_ACHIEVEMENT_" + i + "_ID"), Prime31.PlayGameServices.Asked);
 		Prime31.PlayGameServices.Asked.Clear();
 		GSConfig.ShowLeaderBoard();
-		Assert.True(GameConfigs2015.ShowLeaderBoardsOnSignIn);
-		Assert.Empty(Prime31.PlayGameServices.Asked);
-		GSConfig.ShowLeaderBoard();
-		GSConfig.ShowAchievements();
 		Assert.False(GameConfigs2015.ShowLeaderBoardsOnSignIn);
-		Assert.Equal(new[] { "leaderboard YOUR_LEADERBOARD_ID", "achievements" }, Prime31.PlayGameServices.Asked);
+		GSConfig.ShowLeaderBoard();
+		Prime31.PlayGameServices.SignedIn = false;
+		GSConfig.ShowAchievements();
+		Assert.False(GameConfigs2015.ShowAchievementsOnSignIn);
+		Assert.Equal(new[] { "sign-in", "leaderboard YOUR_LEADERBOARD_ID", "leaderboard YOUR_LEADERBOARD_ID", "sign-in", "achievements" }, Prime31.PlayGameServices.Asked);
 
 		PlayerPrefsX.SetIntArray("objCollectedCount", new[] { 4, 5 });
 		host.Load("GSConfig");

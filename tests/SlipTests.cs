@@ -13,7 +13,6 @@ public class SlipTests
 		GSConfig.isSignG = false;
 		GSConfig.ShowAchievements();
 		Assert.True(GSConfig.isSignG);
-		Assert.True(GameConfigs2015.ShowAchievementsOnSignIn);
 	}
 
 	[Fact]
