@@ -9,7 +9,7 @@ public static class Program
 	public static void Run(TextReader input, TextWriter output)
 	{
 		var host = new Host();
-		output.WriteLine("Hunting game host. Commands: load SCRIPT..., add OBJECT COMPONENT, click NAME, key KEY, wait SECONDS, pref KEY [VALUE], show NAME");
+		output.WriteLine("Hunting game host. Commands: " + Host.Commands);
 		string line;
 		while ((line = input.ReadLine()) != null)
 		{

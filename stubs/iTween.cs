@@ -8,7 +8,7 @@ using UnityEngine;
 public class iTween
 {
 	public enum EaseType { linear, spring, easeInCubic, easeInExpo, easeOutSine, easeOutElastic }
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none }
 
 	public static Hashtable Hash(params object[] args)
 	{

@@ -258,7 +258,7 @@ public class ScreenTests
 		Assert.Equal(2, PlayerPrefs.GetInt("NoOfTimesGun1Upgrades"));
 		Assert.Equal(600, PlayerPrefs.GetInt("TotalScore"));
 		Assert.Equal(2, PlayerPrefs.GetInt("Energy"));
-		Assert.Equal("Loading 1", Application.loadedLevelName);
+		Assert.Equal("Mode1", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -304,7 +304,6 @@ public class ScreenTests
 	{
 		var host = new Host();
 		Scene.Prefs("TotalScore", 10);
-		PlayerPrefs.SetString("cash_pack_1", "$0.99");
 		PlayerPrefs.SetString("FromMode1LevelSel", "MovedToCashStoreFrmMode1LevelSel");
 		host.Load("CashStore");
 		host.Click("CashBuy1");
