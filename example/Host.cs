@@ -204,7 +204,7 @@ public class Host
 
 	Vector3 ButtonPoint(string name)
 	{
-		var named = Engine.All.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).ToList();
+		var named = AllNamed(name).ToList();
 		var go = named.FirstOrDefault(o => o.GetComponent<GUITexture>() != null) ?? named.FirstOrDefault() ?? new GameObject(name);
 		var texture = go.GetComponent<GUITexture>();
 		var point = texture != null ? (Vector3)texture.GetScreenRect().center : new Vector3(-100 - 200 * spots++, -100, 0);
@@ -244,10 +244,18 @@ public class Host
 	public void Set(List<string> words)
 	{
 		var go = Named(words);
-		object target = go == null ? null : new object[] { go }.Concat(go.GetComponents<Component>()).FirstOrDefault(o => Member(o.GetType(), words[0], BindingFlags.Instance) != null);
-		var type = target != null ? target.GetType() : TypeNamed(words[0]);
-		if (target == null) words.RemoveAt(0);
-		var member = Member(type, words[0], target == null ? BindingFlags.Static : BindingFlags.Instance);
+		object target = null;
+		MemberInfo member;
+		if (go == null)
+		{
+			member = Member(TypeNamed(words[0]), words[1], BindingFlags.Static);
+			words.RemoveAt(0);
+		}
+		else
+		{
+			target = new object[] { go }.Concat(go.GetComponents<Component>()).First(o => Member(o.GetType(), words[0], BindingFlags.Instance) != null);
+			member = Member(target.GetType(), words[0], BindingFlags.Instance);
+		}
 		string text = string.Join(" ", words.Skip(1));
 		var field = member as FieldInfo;
 		if (field != null) field.SetValue(target, Read(text, field.FieldType));
@@ -306,9 +314,11 @@ public class Host
 	}
 
 	/// <summary>The first object of that name, active ones first.</summary>
-	public GameObject Find(string name)
+	public GameObject Find(string name) { return AllNamed(name).FirstOrDefault(); }
+
+	static IEnumerable<GameObject> AllNamed(string name)
 	{
-		return Engine.All.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).FirstOrDefault();
+		return Engine.All.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1);
 	}
 
 	/// <summary>The script of that type in the scene.</summary>
