@@ -169,7 +169,7 @@ public class Host
 	public void Click(string name) { Press(name, null); }
 
 	/// <summary>The left button down over the named object as a click finds it, held while it moves by
-	/// the offset given, then up: three frames.</summary>
+	/// the offset given, held there one more frame, then up: four frames.</summary>
 	public void Drag(string name, float dx, float dy) { Press(name, new Vector3(dx, dy, 0)); }
 
 	void Press(string name, Vector3? move)
@@ -179,7 +179,7 @@ public class Host
 		try
 		{
 			Frame();
-			if (move != null) { Input.mousePosition += move.Value; Frame(); }
+			if (move != null) { Input.mousePosition += move.Value; Frame(); Frame(); }
 		}
 		finally { Input.SetMouseButton(false); }
 		Frame();

@@ -273,9 +273,7 @@ public class HuntingTests
 		host.Wait(0.1f);
 		bg = v.SliderBG.GetScreenRect();
 		thumb = v.SliderThumb.GetScreenRect();
-		Press(host, thumb.center.x, thumb.center.y, true);
-		Press(host, 0, (bg.xMin + bg.xMax) / 2, true);
-		Press(host, 0, (bg.xMin + bg.xMax) / 2, true);
+		host.Drag("SliderThumb", 0, (bg.xMin + bg.xMax) / 2 - thumb.center.y);
 		Assert.Equal(30f, v.outputValue, 3);
 		Assert.Equal("OutPut : 30", v.output.text);
 	}
