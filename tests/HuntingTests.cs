@@ -245,13 +245,6 @@ public class HuntingTests
 		Assert.False(gift.TempBool);
 	}
 
-	static void Press(Host host, float x, float y, bool down)
-	{
-		Input.mousePosition = new Vector3(x, y, 0);
-		Input.SetMouseButton(down);
-		host.Wait(0.1f);
-	}
-
 	[Fact]
 	public void SlidersSetTheirOutputFromTheThumb()
 	{
@@ -261,9 +254,7 @@ public class HuntingTests
 		h.maxLimit = 100;
 		host.Wait(0.1f);
 		Rect bg = h.SliderBG.GetScreenRect(), thumb = h.SliderThumb.GetScreenRect();
-		Press(host, thumb.center.x, thumb.center.y, true);
-		Press(host, bg.xMin + (bg.width - thumb.width) / 2, thumb.center.y, true);
-		Press(host, 0, 0, false);
+		host.Drag("SliderThumb", bg.xMin + (bg.width - thumb.width) / 2 - thumb.center.x, 0);
 		Assert.Equal(50f, h.outputValue, 3);
 		Assert.Equal("OutPut : " + h.outputValue, h.output.text);
 
