@@ -186,7 +186,7 @@ public class CashStore : MonoBehaviour {
 			if(energyObj.activeInHierarchy){
 				energyObj.SetActive(false);
 			}
-			if(!energyObj.activeInHierarchy)
+			else if(!energyObj.activeInHierarchy)
 			{
 				if(PlayerPrefs.GetString("FromMode1LevelSel")=="MovedToCashStoreFrmMode1LevelSel")
 				{

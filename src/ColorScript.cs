@@ -24,8 +24,8 @@ public class ColorScript : MonoBehaviour {
 		SliderBG.pixelInset = new Rect(0, 0, Screen.width * 366 / 1280, Screen.height * 96 / 800);
 		SliderThumb.pixelInset = new Rect(0, 0,Screen.width * 126 / 1280, Screen.height * 34 / 800);
 		BounderyRect = SliderBG.GetScreenRect();
-		minY = SliderBG.GetScreenRect().xMin / Screen.height ;
-		maxY = (SliderBG.GetScreenRect().xMax / Screen.height)-(SliderThumb.GetScreenRect().xMax/Screen.height-SliderThumb.GetScreenRect().xMax/Screen.height);
+		minY = SliderBG.GetScreenRect().yMin / Screen.height ;
+		maxY = (SliderBG.GetScreenRect().yMax / Screen.height)-(SliderThumb.GetScreenRect().yMax/Screen.height-SliderThumb.GetScreenRect().yMin/Screen.height);
 		outputValue = minLimit;
 	}
 	
@@ -60,7 +60,7 @@ public class ColorScript : MonoBehaviour {
     */
 	void moveThumb(Vector2 TouchPos)
 	{
-		SliderThumb.transform.position = new Vector3(Mathf.Clamp(TouchPos.y,minY,maxY), SliderThumb.transform.position.x, 4);
+		SliderThumb.transform.position = new Vector3(SliderThumb.transform.position.x, Mathf.Clamp(TouchPos.y,minY,maxY), 4);
 		outputValue =  minLimit + ((SliderThumb.transform.position.y - minY) / (maxY - minY)) * (maxLimit - minLimit);
 		output.text="OutPut : "+(60-UnityEngine.Mathf.RoundToInt(outputValue));
 	}

@@ -53,6 +53,8 @@ public class GSConfig : MonoBehaviour {
 	
 	void OnDisable()
 	{
+		Prime31.PlayGameServices.authenticationSucceededEvent -= authenticationSucceededEvent;
+		Prime31.PlayGameServices.authenticationFailedEvent -= HandleAuthenticationFailedEvent;
 	}
 	
 	private void authenticationSucceededEvent(string param)

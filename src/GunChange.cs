@@ -509,6 +509,7 @@ public class GunChange : MonoBehaviour {
 					if(result.ToString()=="Finished")
 					{
 						PlayerPrefs.SetInt ("TotalBadges",PlayerPrefs.GetInt ("TotalBadges")+ 4);
+						TotalNoOfBadges.text=PlayerPrefs.GetInt ("TotalBadges").ToString();
 						
 						iTween.FadeTo(gameObject,0.4f,1);	
 						
@@ -907,6 +908,7 @@ public class GunChange : MonoBehaviour {
 	
 	void MakeEquipTrue()
 	{
+		EquipBtn.gameObject.SetActive (false);
 		if (CurrentGunCount==1 && PlayerPrefs.GetInt ("Gun1Buyed")==1) {
 			EquipBtn.gameObject.SetActive (true);
 		}
@@ -1138,7 +1140,7 @@ public class GunChange : MonoBehaviour {
                 PopUPText.text = "You need to complete the upgrades of gun7\nto purchase this gun";
                 PopUPText.fontSize = Screen.width / 50;
 			}
-			if (PlayerPrefs.GetInt ("Gun8Buyed")==0 && PlayerPrefs.GetInt ("TotalScore")>=11500 && PlayerPrefs.GetInt("NoOfTimesGun7Upgrades")>=3) 
+			if (PlayerPrefs.GetInt ("Gun8Buyed")==0 && PlayerPrefs.GetInt ("TotalScore")>=11500 && PlayerPrefs.GetInt("NoOfTimesGun7Upgrades")>=2) 
 			{
 				Debug.Log("Purchased the gun8");
 				PlayerPrefs.SetInt ("Gun8Buyed", 1);

@@ -589,6 +589,7 @@ public class GunSelection : MonoBehaviour {
 			FreeGiftObj.gameObject.SetActive(false);
 			ButtonsObj.gameObject.SetActive(true);
 			CancelInvoke("InstParticle");
+			TempBoolForPart = true;
 		}
 		
 		if(PlayerPrefs.GetInt("CallFreeGift") == 1)

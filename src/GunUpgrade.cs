@@ -438,7 +438,7 @@ public class GunUpgrade : MonoBehaviour
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
-				if(ContinueBth.isActiveAndEnabled)
+				if(ContinueBth.isActiveAndEnabled && PlayerPrefs.GetInt("Energy") > 0)
 				{
 					LoadingNew1.LevelToLoad="Mode1";
 					Application.LoadLevel("Loading 1");

@@ -607,6 +607,7 @@ public class Mode1LevelSelection : MonoBehaviour
 							
 							
 							PlayerPrefs.SetInt("TotalBadges",PlayerPrefs.GetInt("TotalBadges")+4);
+							TotalNoOfBadges.text = PlayerPrefs.GetInt("TotalBadges").ToString();
 							
 							
 							

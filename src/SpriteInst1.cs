@@ -27,7 +27,8 @@ using UnityEngine;
             Rect CanvasSprite;
             CanvasSprite = new Rect(0, 0, tempTexture.width, tempTexture.height);
 
-            Sprite.Create(tempTexture, CanvasSprite, new Vector2(0, 0), 1f);//Kendi boyutunda
+            Destroy(Sprite.Create(tempTexture, CanvasSprite, new Vector2(0, 0), 1f));//Kendi boyutunda
+            Destroy(SpriteObj.sprite);
             SpriteObj.sprite = Sprite.Create(tempTexture, CanvasSprite, new Vector2(0.5f, 0.5f), 100.0f);//sprite ayarla canvas kadar
         }
     }

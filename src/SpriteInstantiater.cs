@@ -17,7 +17,7 @@ using UnityEngine;
         TempBool = false;
         TempBool1 = false;
 
-        if (Application.loadedLevelName == "EditPhotoScene" && ImgObj.GetComponent<Renderer>().material.mainTexture == null)
+        if (Application.loadedLevelName == "EditPhotoScene" && ImgObj.GetComponent<Renderer>().material.mainTexture != null)
         {
 
             Texture2D tempTexture = ImgObj.GetComponent<Renderer>().material.mainTexture as Texture2D;
@@ -47,14 +47,15 @@ using UnityEngine;
                 TempBool1 = false;
                 TempBool = false;
             }
-            if (TempBool1 == false)
+            else if (TempBool1 == false)
             {
                 
                 Texture2D tempTexture = ImgObj.GetComponent<Renderer>().material.mainTexture as Texture2D;
                 Rect CanvasSprite;
                 CanvasSprite = new Rect(0, 0, tempTexture.width, tempTexture.height);
 
-                Sprite.Create(tempTexture, CanvasSprite, new Vector2(0, 0), 1f);//Kendi boyutunda
+                Destroy(Sprite.Create(tempTexture, CanvasSprite, new Vector2(0, 0), 1f));//Kendi boyutunda
+                Destroy(SpriteObj.sprite);
                 SpriteObj.sprite = Sprite.Create(tempTexture, CanvasSprite, new Vector2(0.5f, 0.5f), 100.0f);//sprite ayarla canvas kadar
             }
         }

@@ -141,6 +141,9 @@ public class TouchController : MonoBehaviour {
             if (!Gun.TempboolMove)
             {
                 CanMove = false;
+                CancelInvoke("MoveTheObj");
+                Moving = false;
+                tempBool = true;
             }
         if (CanMove && tempBool)
         {
@@ -173,7 +176,7 @@ public class TouchController : MonoBehaviour {
         {
             for (int i = 0; i < Input.touchCount; i++)
             {
-                Touch touch = Input.GetTouch(0);
+                Touch touch = Input.GetTouch(i);
                 if (touch.phase == TouchPhase.Began)
                 {
                     scroller = true;

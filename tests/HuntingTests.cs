@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -109,11 +111,11 @@ public class HuntingTests
 		return host.Script<TouchController>();
 	}
 
-	static void Drag(Host host, float dx)
+	static void Drag(Host host, float dx, params Touch[] resting)
 	{
 		Input.SetTouches(new Touch { phase = TouchPhase.Began, position = new Vector2(640, 400) });
 		host.Wait(0.1f);
-		Input.SetTouches(new Touch { phase = TouchPhase.Moved, position = new Vector2(640 + dx, 400) });
+		Input.SetTouches(resting.Prepend(new Touch { phase = TouchPhase.Moved, position = new Vector2(640 + dx, 400) }).ToArray());
 		host.Wait(0.1f);
 	}
 
@@ -127,6 +129,8 @@ public class HuntingTests
 		Assert.Equal(0.4f, touch.mainAim.transform.position.x, 3);
 		Drag(host, -128);
 		Assert.Equal(0.2f, touch.mainAim.transform.position.x, 3);
+		Drag(host, 128, new Touch { phase = TouchPhase.Stationary, position = new Vector2(100, 100) });
+		Assert.Equal(0.5f, touch.mainAim.transform.position.x, 3);
 
 		host.Script<ColorScript>().outputValue = 20;
 		Gun.TempboolMove = true;
@@ -264,9 +268,13 @@ public class HuntingTests
 		host.Wait(0.1f);
 		bg = v.SliderBG.GetScreenRect();
 		thumb = v.SliderThumb.GetScreenRect();
-		host.Drag("SliderThumb", 0, (bg.xMin + bg.xMax) / 2 - thumb.center.y);
+		host.Drag("SliderThumb", 0, (bg.yMin + bg.yMax - thumb.height) / 2 - thumb.center.y);
 		Assert.Equal(30f, v.outputValue, 3);
 		Assert.Equal("OutPut : 30", v.output.text);
+		Assert.Equal(thumb.x, v.SliderThumb.GetScreenRect().x);
+		host.Drag("SliderThumb", 0, 500);
+		Assert.Equal(bg.yMax, v.SliderThumb.GetScreenRect().yMax, 3);
+		Assert.Equal(60f, v.outputValue, 3);
 	}
 
 	[Fact]
@@ -312,11 +320,20 @@ public class HuntingTests
 		inst.ImgObj1.AddComponent<Renderer>().material.mainTexture = new Texture2D(256, 128);
 		host.Wait(0.1f);
 		Assert.Equal(new Vector3(2.56f, 1.28f, 0), inst.SpriteObj.sprite.bounds.size);
+		var shown = inst.SpriteObj.sprite;
+		host.Wait(0.1f);
+		Assert.True(shown == null);
 
 		host.Load("SpriteInstantiater");
 		Application.loadedLevelName = "EditPhotoScene";
 		var photo = host.Script<SpriteInstantiater>();
 		var material = photo.ImgObj.AddComponent<Renderer>().material;
+		var log = new StringWriter();
+		var stderr = Console.Error;
+		Console.SetError(log);
+		host.Wait(0.2f);
+		Console.SetError(stderr);
+		Assert.DoesNotContain("Exception", log.ToString());
 		material.mainTexture = new Texture2D(300, 100);
 		host.Wait(0.1f);
 		Assert.Equal(new Vector3(3, 1, 0), photo.SpriteObj.sprite.bounds.size);

@@ -210,6 +210,13 @@ public class ScreenTests
 		Assert.True(shop.UpgPopup.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("Gun2Buyed"));
 		Assert.Equal(5000, PlayerPrefs.GetInt("TotalScore"));
+
+		Scene.Prefs("Gun2Buyed", 1, "Gun3Buyed", 1, "Gun4Buyed", 1, "Gun5Buyed", 1, "Gun6Buyed", 1, "Gun7Buyed", 1, "NoOfTimesGun7Upgrades", 2, "TotalScore", 11500);
+		host.Load("GunChange");
+		host.Click("PurchaseBtn");
+		host.Wait(0.5f);
+		Assert.Equal(1, PlayerPrefs.GetInt("Gun8Buyed"));
+		Assert.Equal(0, PlayerPrefs.GetInt("TotalScore"));
 	}
 
 	[Fact]
@@ -349,6 +356,9 @@ public class ScreenTests
 		Assert.Equal("None", PlayerPrefs.GetString("FromCashStore"));
 
 		PlayerPrefs.SetString("FromGunUpg", "MovedToCashStoreFrmMode1LevelSel");
+		host.Click("EnergyBg");
+		host.Key(KeyCode.Escape);
+		Assert.Equal("CashStore", Application.loadedLevelName);
 		host.Key(KeyCode.Escape);
 		Assert.Equal("GunUpgrade", Application.loadedLevelName);
 	}
