@@ -575,6 +575,7 @@ public class GunChange : MonoBehaviour {
                     MakeAllGunsActiveFalse();
                     MakeHighlightedTexOff();
                     MakeAllGunsPricesFalse();
+                    EquipBtn.gameObject.SetActive(false);
                     Guns[i].gameObject.SetActive(true);
                     HighlightedTexMode[i].gameObject.SetActive(true);
                     GunPrices[i].gameObject.SetActive(true);
@@ -908,7 +909,6 @@ public class GunChange : MonoBehaviour {
 	
 	void MakeEquipTrue()
 	{
-		EquipBtn.gameObject.SetActive (false);
 		if (CurrentGunCount==1 && PlayerPrefs.GetInt ("Gun1Buyed")==1) {
 			EquipBtn.gameObject.SetActive (true);
 		}
