@@ -92,25 +92,25 @@ public class StoreBadge : MonoBehaviour
         TimeForNextEnergy.text = string.Empty + EnergyCalculator.CountDownTimer;
         TimeForNextEnergy.fontSize = Screen.width / 34;
        
-        if (((Rect)(SettingBtnTex.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (SettingBtnTex.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
            PlayerPrefs.SetString("FromBadgeStore", "MovedToSettingsFromBadge");
             Application.LoadLevel("SettingsScene");
         }
-        if (((Rect)(Cashbg.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)&&EnergyBg.isActiveAndEnabled)
+        if (Cashbg.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0)&&EnergyBg.isActiveAndEnabled)
         {
             PlayerPrefs.SetString("FromBadgeStore", "MovedToCashStoreBadgeStore");
             Application.LoadLevel("CashStore");
         }
-        if (((Rect)(EnergyPurchase.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyPurchase.isActiveAndEnabled)
+        if (EnergyPurchase.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyPurchase.isActiveAndEnabled)
         {
            Invoke("PurchaseBtnAction", 0.1f);
         }
-        if (((Rect)(MoreGames.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (MoreGames.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             Application.OpenURL("market://search?q=pub:Sample Studio");
         }
-        if (((Rect)(EnergyBg.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyBg.isActiveAndEnabled)
+        if (EnergyBg.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyBg.isActiveAndEnabled)
         {
             energyObj.gameObject.SetActive(true);
         }
@@ -118,36 +118,36 @@ public class StoreBadge : MonoBehaviour
 
         //---------purchase card------------
 
-        if (((Rect)(CashBuy1.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (CashBuy1.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[0]);
                 Debug.Log("FirstPurchase");
         }
-        if (((Rect)(CashBuy2.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (CashBuy2.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[1]);
                 Debug.Log("FirstPurchase");
 
         }
-        if (((Rect)(CashBuy3.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (CashBuy3.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[2]);
                 Debug.Log("FirstPurchase");
 
         }
-        if (((Rect)(CashBuy4.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (CashBuy4.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[3]);
                 Debug.Log("FirstPurchase");
 
         }
-        if (((Rect)(CashBuy5.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (CashBuy5.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[4]);
                 Debug.Log("FirstPurchase");
 
         }
-        if (((Rect)(CashBuy6.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
+        if (CashBuy6.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0))
         {
             GoogleIAB.purchaseProduct(InAppPurchaseManager.allSkus[5]);
                 Debug.Log("FirstPurchase");
@@ -156,12 +156,12 @@ public class StoreBadge : MonoBehaviour
 
 
         //-------------energyLogic-----------
-        if (((Rect)(EnergyClose.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyClose.isActiveAndEnabled && energyObj.activeInHierarchy)
+        if (EnergyClose.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyClose.isActiveAndEnabled && energyObj.activeInHierarchy)
 		{
 			energyObj.SetActive (false);
 		}
 
-        if (((Rect)(EnergyVideo.GetScreenRect())).Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyVideo.isActiveAndEnabled)
+        if (EnergyVideo.GetScreenRect().Contains(Input.mousePosition) && Input.GetMouseButtonDown(0) && EnergyVideo.isActiveAndEnabled)
         {
             if (!UnityEngine.Advertisements.Advertisement.isInitialized)
             {
