@@ -411,9 +411,8 @@ public class GunUpgrade : MonoBehaviour
 		
 		Totalcash.text = PlayerPrefs.GetInt ("TotalScore").ToString ();
 		Totalcash.fontSize = Screen.width/38;
-		Rect rectEnergyBg = EnergyBg.GetScreenRect();
 		
-		if(rectEnergyBg.Contains(Input.mousePosition))
+		if(EnergyBg.GetScreenRect().Contains(Input.mousePosition))
 		{
 			if(Input.GetMouseButtonDown(0) )
 			{
@@ -432,9 +431,8 @@ public class GunUpgrade : MonoBehaviour
 		
 		
 		
-		Rect rectContinueBth = ContinueBth.GetScreenRect();
 		
-		if(rectContinueBth.Contains(Input.mousePosition))
+		if(ContinueBth.GetScreenRect().Contains(Input.mousePosition))
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
@@ -450,9 +448,8 @@ public class GunUpgrade : MonoBehaviour
 		}
 		
 		//---------------------------
-		Rect rectMoreGames= MoreGames.GetScreenRect();
 		
-		if(rectMoreGames.Contains(Input.mousePosition))
+		if(MoreGames.GetScreenRect().Contains(Input.mousePosition))
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
@@ -472,9 +469,8 @@ public class GunUpgrade : MonoBehaviour
 		
 		
 		//--
-		Rect rectSettingBtnTex =SettingBtnTex.GetScreenRect();
 		
-		if(rectSettingBtnTex.Contains(Input.mousePosition))
+		if(SettingBtnTex.GetScreenRect().Contains(Input.mousePosition))
 		{
 			if(Input.GetMouseButtonDown(0  )&& BlackBg1.isActiveAndEnabled==false)
 			{
@@ -487,9 +483,8 @@ public class GunUpgrade : MonoBehaviour
 		
 		
 		//----------
-		Rect rectCashBg = Cashbg.GetScreenRect();
 		
-		if(rectCashBg.Contains(Input.mousePosition) )
+		if(Cashbg.GetScreenRect().Contains(Input.mousePosition) )
 		{
 			if(Input.GetMouseButtonDown(0) && BlackBg1.isActiveAndEnabled==false)
 			{
@@ -500,9 +495,8 @@ public class GunUpgrade : MonoBehaviour
 		}
 		
 		//-----------
-		Rect rectBadgeBg = Badgebg.GetScreenRect();
 		
-		if(rectBadgeBg.Contains(Input.mousePosition))
+		if(Badgebg.GetScreenRect().Contains(Input.mousePosition))
 		{
 			
 			if(Input.GetMouseButtonDown(0) && BlackBg1.isActiveAndEnabled==false)
@@ -516,9 +510,8 @@ public class GunUpgrade : MonoBehaviour
 		
 //----------------EnergyPurchaseandvideo Stuff
 		
-		Rect rectEnergyPurchase = EnergyPurchase.GetScreenRect();
 		
-		if(rectEnergyPurchase.Contains(Input.mousePosition))
+		if(EnergyPurchase.GetScreenRect().Contains(Input.mousePosition))
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
@@ -534,9 +527,8 @@ public class GunUpgrade : MonoBehaviour
 		
 		
 		//---
-		Rect rectEnergyVideo = EnergyVideo.GetScreenRect();
 		
-		if(rectEnergyVideo.Contains(Input.mousePosition))
+		if(EnergyVideo.GetScreenRect().Contains(Input.mousePosition))
 		{
 			if(Input.GetMouseButtonDown(0))
 			{
