@@ -240,7 +240,7 @@ public class GunUpgrade : MonoBehaviour
 
 
 	}
-	void MakeWhiteTexFalse ()
+	void MakeWhiteTexTrue ()
 	{
 		for (int i=0; i <= WhiteTex.Length-1; i++)
 		{
@@ -713,7 +713,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun1UpgradePricesFalse();
 				Gun1UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -727,7 +727,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun1UpgradePricesFalse();
 				Gun1UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 			}
@@ -739,7 +739,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun1UpgradePricesFalse();
 				Gun1UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z-0.04f);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 				
 				
@@ -767,7 +767,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun2UpgradePricesFalse();
 				Gun2UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -781,7 +781,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun2UpgradePricesFalse();
 				Gun2UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 				
 			}
@@ -792,7 +792,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun2UpgradePricesFalse();
 				Gun2UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 				
@@ -817,7 +817,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun3UpgradePricesFalse();
 				Gun3UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -831,7 +831,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun3UpgradePricesFalse();
 				Gun3UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 				
 			}
@@ -842,7 +842,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun3UpgradePricesFalse();
 				Gun3UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 				
@@ -870,7 +870,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun4UpgradePricesFalse();
 				Gun4UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -884,7 +884,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun4UpgradePricesFalse();
 				Gun4UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 			}
@@ -895,7 +895,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun4UpgradePricesFalse();
 				Gun4UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 				
 				
@@ -919,7 +919,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun5UpgradePricesFalse();
 				Gun5UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -933,7 +933,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun5UpgradePricesFalse();
 				Gun5UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 			}
 			
@@ -943,7 +943,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun5UpgradePricesFalse();
 				Gun5UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 				
@@ -968,7 +968,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun6UpgradePricesFalse();
 				Gun6UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -982,7 +982,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun6UpgradePricesFalse();
 				Gun6UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 			}
 			
@@ -991,7 +991,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun6UpgradePricesFalse();
 				Gun6UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 				
@@ -1015,7 +1015,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun7UpgradePricesFalse();
 				Gun7UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -1029,7 +1029,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun7UpgradePricesFalse();
 				Gun7UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 			}
 			
@@ -1039,7 +1039,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun7UpgradePricesFalse();
 				Gun7UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 				
@@ -1065,7 +1065,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun8UpgradePricesFalse();
 				Gun8UpgradePrices[0].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (ZoomUpgradeObj.transform.position.x, ZoomUpgradeObj.transform.position.y, ZoomUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [0].gameObject.SetActive(false);
 				
 			}
@@ -1079,7 +1079,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun8UpgradePricesFalse();
 				Gun8UpgradePrices[1].gameObject.SetActive(true); 
 				HighLightedTexObj.transform.position = new Vector3 (StabilityUpgradeObj.transform.position.x, StabilityUpgradeObj.transform.position.y, StabilityUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [1].gameObject.SetActive(false);
 				
 			}
@@ -1089,7 +1089,7 @@ public class GunUpgrade : MonoBehaviour
 				MakeGun8UpgradePricesFalse();
 				Gun8UpgradePrices[2].gameObject.SetActive(true);
 				HighLightedTexObj.transform.position = new Vector3 (PowerUpgradeObj.transform.position.x, PowerUpgradeObj.transform.position.y, PowerUpgradeObj.transform.position.z);
-				MakeWhiteTexFalse ();
+				MakeWhiteTexTrue ();
 				WhiteTex [2].gameObject.SetActive(false);
 				
 				

@@ -300,7 +300,7 @@ public class Mode1LevelSelection : MonoBehaviour
 				
 				NEXTBtn.gameObject.SetActive(true);
 				MakeTheMode1LocksTrue();
-				MakeTheMode1CompletedLevelsTrue();
+				MakeTheMode1CompletedLevelsFalse();
 				for (int i = 0; i < PlayerPrefs.GetInt("NoOfLevelsFinishedInMode1"); i++)
 				{
 					LockLevelsInMode1[i].gameObject.SetActive(false);	
@@ -342,7 +342,7 @@ public class Mode1LevelSelection : MonoBehaviour
 		}
 		
 	}
-	void MakeTheMode1CompletedLevelsTrue()
+	void MakeTheMode1CompletedLevelsFalse()
 	{
 		for (int i = 0; i < Mode1Completedlevels.Length; i++)
 		{
