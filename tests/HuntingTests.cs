@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The hunting, timer and helper jobs (JOBS.md 13-28), played as Unity would through the host.
+// Hunting, the timers and the screen helpers, played as Unity would through the host.
 public class HuntingTests
 {
 	[Fact]

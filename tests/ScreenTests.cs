@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-// The screen jobs (JOBS.md 1-12), played as a player would through the host.
+// The game's screens, played as a player would through the host.
 public class ScreenTests
 {
 	[Fact]

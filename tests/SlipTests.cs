@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// The joins and slips mended in the first commit's scripts (GAPS.md part 4).
+// Slips mended in the scripts: the sign-in handlers, the Tiger zone's opening, the water zone gates.
 public class SlipTests
 {
 	[Fact]
